@@ -102,12 +102,12 @@ if (ItemPosition3 < pos)
         {
             content.transform.localPosition = new Vector2(content.transform.localPosition.x + Speed, content.transform.localPosition.y);
 
-            if (content.transform.localPosition.x < newpos + Speed)
+            if (content.transform.localPosition.x < -newpos + Speed)
             {
-                if (content.transform.localPosition.x > newpos - Speed)
+                if (content.transform.localPosition.x > -newpos - Speed)
                 {
                     curpos = newpos;
-                    content.transform.localPosition = new Vector2(newpos, content.transform.localPosition.y);
+                    content.transform.localPosition = new Vector2(-newpos, content.transform.localPosition.y);
                 }
             }
         }
@@ -118,12 +118,12 @@ if (ItemPosition3 < pos)
         {
             content.transform.localPosition = new Vector2(content.transform.localPosition.x - Speed, content.transform.localPosition.y);
 
-            if (content.transform.localPosition.x < newpos + Speed)
+            if (content.transform.localPosition.x < -newpos + Speed)
             {
-                if (content.transform.localPosition.x > newpos - Speed)
+                if (content.transform.localPosition.x > -newpos - Speed)
                 {
                     curpos = newpos;
-                    content.transform.localPosition = new Vector2(newpos, content.transform.localPosition.y);
+                    content.transform.localPosition = new Vector2(-newpos, content.transform.localPosition.y);
                 }
             }
         }
@@ -132,7 +132,7 @@ if (ItemPosition3 < pos)
 
         if (curpos == newpos)
         {
-            content.transform.localPosition = new Vector2(newpos, content.transform.localPosition.y);
+            content.transform.localPosition = new Vector2(-newpos, content.transform.localPosition.y);
         }
 
         return curpos;
