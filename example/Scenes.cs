@@ -132,20 +132,20 @@ public static class Scenes
         spawning.Spawner = spawner.transform;
         // crates on the ground to jump over, beams overhead to roll under; a coin above, below or beside
         spawning.Crate = Obstacle("Crate", -0.5f, 1, 1);
-        spawning.CrateWCoin = Obstacle("CrateWCoin", -0.5f, 1, 1, 0, 2);
+        spawning.CrateWCoin = Obstacle("CrateWCoin", -0.5f, 1, 1, 0, 3);
         spawning.CrateLong = Obstacle("CrateLong", -0.5f, 2, 1);
-        spawning.CrateLongWCoinTop = Obstacle("CrateLongWCoinTop", -0.5f, 2, 1, 0, 2);
+        spawning.CrateLongWCoinTop = Obstacle("CrateLongWCoinTop", -0.5f, 2, 1, 0, 3);
         spawning.CrateLongWCoinSide = Obstacle("CrateLongWCoinSide", -0.5f, 2, 1, 2, 0.5f);
         spawning.CrateTall = Obstacle("CrateTall", -0.25f, 1, 1.5f);
-        spawning.CrateTallWCoin = Obstacle("CrateTallWCoin", -0.25f, 1, 1.5f, 0, 2);
+        spawning.CrateTallWCoin = Obstacle("CrateTallWCoin", -0.25f, 1, 1.5f, 0, 2.75f);
         spawning.IBeamWCrate = Obstacle("IBeamWCrate", 1, 2.5f, 0.5f);
-        spawning.IBeamWCrateWCoinTop = Obstacle("IBeamWCrateWCoinTop", 1, 2.5f, 0.5f, 0, 1);
+        spawning.IBeamWCrateWCoinTop = Obstacle("IBeamWCrateWCoinTop", 1, 2.5f, 0.5f, 0, 1.5f);
         spawning.IBeamWCrateWCoinBottom = Obstacle("IBeamWCrateWCoinBottom", 1, 2.5f, 0.5f, 0, -1.25f);
         spawning.LongIBeam = Obstacle("LongIBeam", 1, 3, 0.5f);
-        spawning.LongIBeamWCoinTop = Obstacle("LongIBeamWCoinTop", 1, 3, 0.5f, 0, 1);
+        spawning.LongIBeamWCoinTop = Obstacle("LongIBeamWCoinTop", 1, 3, 0.5f, 0, 1.5f);
         spawning.LongIBeamWCoinBottom = Obstacle("LongIBeamWCoinBottom", 1, 3, 0.5f, 0, -1.25f);
         spawning.ShortIBeam = Obstacle("ShortIBeam", 1, 1.5f, 0.5f);
-        spawning.ShortIBeamWCoinTop = Obstacle("ShortIBeamWCoinTop", 1, 1.5f, 0.5f, 0, 1);
+        spawning.ShortIBeamWCoinTop = Obstacle("ShortIBeamWCoinTop", 1, 1.5f, 0.5f, 0, 1.5f);
         spawning.ShortIBeamWCoinBottom = Obstacle("ShortIBeamWCoinBottom", 1, 1.5f, 0.5f, 0, -1.25f);
         spawning.WreckingBall = Obstacle("WreckingBall", 1.5f, 1.5f, 1.5f);
         spawning.WreckingBallWCoin = Obstacle("WreckingBallWCoin", 1.5f, 1.5f, 1.5f, 0, -1.75f);
