@@ -230,9 +230,9 @@ public static class Scenes
     {
         foreach (var f in c.GetType().GetFields())
         {
+            if (f.GetValue(c) != null) continue;
             Type type = f.FieldType;
             object value = null;
-            if (f.GetValue(c) != null) continue;
             if (type == typeof(GameObject)) value = Obj(f.Name, c.gameObject);
             if (typeof(Component).IsAssignableFrom(type)) value = Obj(f.Name, c.gameObject).AddComponent(type);
             if (type == typeof(Sprite)) value = new Sprite { name = f.Name };

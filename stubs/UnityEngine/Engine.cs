@@ -98,7 +98,7 @@ namespace UnityEngine
             return true;
         }
 
-        static IEnumerable<T> Live<T>() => objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToList();
+        static List<T> Live<T>() => objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToList();
 
         static void Call(object target, string method, params object[] args)
         {
@@ -127,7 +127,7 @@ namespace UnityEngine
                     a.isPlaying = a.loop;
                 }
             }
-            List<BoxCollider2D> boxes = Live<BoxCollider2D>().ToList();
+            List<BoxCollider2D> boxes = Live<BoxCollider2D>();
             var now = new HashSet<(BoxCollider2D, BoxCollider2D)>();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)

@@ -1,5 +1,4 @@
 // A stand-in for the Unity engine: values, time, input, PlayerPrefs and the application, as the game's scripts use them.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
