@@ -27,6 +27,7 @@ namespace UnityEngine
 
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
         static readonly List<Routine> routines = new List<Routine>();
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static HashSet<(BoxCollider2D, BoxCollider2D)> touching = new HashSet<(BoxCollider2D, BoxCollider2D)>();
         static double time;
         static int frame;
@@ -102,7 +103,9 @@ namespace UnityEngine
 
         static void Call(object target, string method, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            // looked up once for each script and message
+            if (!methods.TryGetValue((target.GetType(), method), out MethodInfo m))
+                methods[(target.GetType(), method)] = m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (m == null) return;
             try
             {
