@@ -65,13 +65,17 @@ public static class Program
         }
 
         Put("scene", "scene " + Engine.scene, "");
+        // an object that appears while its scene runs, not a part of one, is printed as it appears
+        bool running = screen.TryGetValue("scene", out string was) && was == now["scene"];
         foreach (GameObject g in Engine.objects)
         {
             string name = g.name;
-            Put(g, (g.activeSelf ? "shown " : "hidden ") + name, null);
+            Put(g, (g.activeSelf ? "shown " : "hidden ") + name, running && g.transform.parent == null ? "hidden " + name : null);
             foreach (Component c in g.GetComponents<Component>())
             {
-                if (c is Behaviour b && !(c is MonoBehaviour)) Put((c, "on"), (b.enabled ? "shown " : "hidden ") + name, null);
+                if (c is Behaviour b && !(c is MonoBehaviour)) Put((c, "on"), (b.enabled ? "shown " : "hidden ") + name, "shown " + name);
+                if (c is RectTransform rt) Put((c, "x"), "position " + name + ": " + (int)Math.Round(rt.localPosition.x), null);
+                if (c is CanvasGroup cg) Put((c, "alpha"), "alpha " + name + ": " + Math.Round(Math.Clamp(cg.alpha, 0, 1), 1).ToString(CultureInfo.InvariantCulture), "alpha " + name + ": 1");
                 if (c is Text t) Put((c, "text"), g.activeInHierarchy && t.enabled && t.text != "" ? "text " + name + ": " + t.text : "", "");
                 if (c is Image i) Put((c, "sprite"), i.sprite == null ? "" : "sprite " + name + ": " + i.sprite.name, "");
                 if (c is SpriteRenderer r)
