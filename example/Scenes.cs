@@ -24,8 +24,9 @@ public static class Scenes
         GameObject b2 = Backdrop("backdrop2", 21.5f);
         b1.AddComponent<MainMenuBackground>().backdrop = b1.transform;
         b2.AddComponent<MainMenuBackground>().backdrop = b2.transform;
-        Obj("Destroyer1").AddComponent<Destroyer>().ItemToDestroy = b1;
-        Obj("Destroyer2").AddComponent<Destroyer>().ItemToDestroy = b2;
+        // on the backdrops, which outlive the menu, so that their wait outlives it too
+        b1.AddComponent<Destroyer>().ItemToDestroy = b1;
+        b2.AddComponent<Destroyer>().ItemToDestroy = b2;
 
         GameObject canvas = Obj("Canvas");
         canvas.AddComponent<CanvasGroup>();

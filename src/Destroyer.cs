@@ -28,8 +28,6 @@ if (UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.GetButtonDo
 
         StartCoroutine(WaitNow());
 
-        Object.Destroy(ItemToDestroy);
-
         }
 
 
@@ -39,6 +37,8 @@ if (UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.GetButtonDo
     {
         
         yield return new WaitForSecondsRealtime(5);
+
+        Object.Destroy(ItemToDestroy);
 
 
 

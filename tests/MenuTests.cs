@@ -78,11 +78,14 @@ public class MenuTests : Game
         Assert.True(Application.quitRequested);
 
         Press("Store");
-        Assert.True(backdrop1 == null);
+        Assert.True(backdrop1 != null);
         Assert.Equal("MainMenu", Engine.scene);
         Assert.True(Find<MainMenuMan>().ClickSound.isPlaying);
         Wait(0.5f);
         Assert.Equal("StoreMenu", Engine.scene);
+        Assert.True(backdrop1 != null);
+        Wait(5);
+        Assert.True(backdrop1 == null);
     }
 
     [Fact]

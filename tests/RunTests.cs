@@ -125,7 +125,7 @@ public class RunTests : Game
     [InlineData(75, 5)]
     [InlineData(120, 6)]
     [InlineData(175, 7)]
-    [InlineData(250, 8)]
+    [InlineData(250, 9)]
     public void SpawnerDrawsFromTheScoreBand(int score, int highest)
     {
         new GameObject("TheRunningMan").AddComponent<RunningMan>().icurscore = score;

@@ -189,37 +189,37 @@ public class ObstacleSpawning : MonoBehaviour
         GameObject runnerObject = GameObject.Find("TheRunningMan");
         RunningMan runner = runnerObject.GetComponent<RunningMan>();
 
-        if (runner.icurscore > 200)
+        if (runner.icurscore >= 200)
         {
-            type = Random.Range(2, 9);
+            type = Random.Range(2, 10);
             return type;
         }
 
-        if (runner.icurscore > 150 && runner.icurscore < 199)
+        if (runner.icurscore >= 150 && runner.icurscore <= 199)
         {
             type = Random.Range(2, 8);
             return type;
         }
 
-        if (runner.icurscore > 100 && runner.icurscore < 149)
+        if (runner.icurscore >= 100 && runner.icurscore <= 149)
         {
             type = Random.Range(2, 7);
             return type;
         }
 
-        if (runner.icurscore > 50 && runner.icurscore < 99)
+        if (runner.icurscore >= 50 && runner.icurscore <= 99)
         {
             type = Random.Range(2, 6);
             return type;
         }
 
-        if (runner.icurscore > 30 && runner.icurscore < 49)
+        if (runner.icurscore >= 30 && runner.icurscore <= 49)
         {
             type = Random.Range(2, 5);
             return type;
         }
 
-        if (runner.icurscore > 10 && runner.icurscore < 29)
+        if (runner.icurscore >= 10 && runner.icurscore <= 29)
         {
             type = Random.Range(2, 4);
             return type;
