@@ -180,7 +180,7 @@ public class ButtonHandler : MonoBehaviour
 		srbg4 = BackGround4.GetComponent<SpriteRenderer> ();
 		topmenu.enabled = true;
 		submenu.enabled = false;
-		SetColorCollectables ();
+		SetCollectables ();
 		SetTrailIcons ();
 		SetEquipIcons ();
 		SetBackgroundWord ();
@@ -2772,7 +2772,7 @@ public class ButtonHandler : MonoBehaviour
 			poop1.Stop ();
 			bugs1.Stop ();
 			rainbow1.Stop ();
-			SetColorCollectables ();
+			SetCollectables ();
 			SetTrailIcons ();
 			SetEquipIcons ();
 			SetBackgroundWord ();
@@ -2819,142 +2819,142 @@ public class ButtonHandler : MonoBehaviour
 		}
 	}
 
-	void SetColorCollectables()
+	void SetCollectables()
 	{
-		int totalmyRED = 0;
-		int totalmyTRAIL = 0;
-		int totalmyBGROUND = 0;
+		int totalmycolors = 0;
+		int totalmytrails = 0;
+		int totalmybackgrounds = 0;
 
 		if(PlayerPrefs.GetString("ownblack") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("owngray") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownred") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownblue") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("owngreen") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownyellow") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownbrown") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownorange") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownpurple") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownpink") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("owncyan") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownmagenta") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownneon") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownaqua") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 		if(PlayerPrefs.GetString("ownwhite") == "yes")
 		{
-			totalmyRED = totalmyRED + 1;
+			totalmycolors = totalmycolors + 1;
 		}
 
-		ColorCollect.text = "Collected: " + totalmyRED + "/" + totalcolors;
+		ColorCollect.text = "Collected: " + totalmycolors + "/" + totalcolors;
 
 
 		if(PlayerPrefs.GetString("ownnone") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("owndust") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("ownhearts") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("ownskulls") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("ownemojis") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("ownpoop") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("ownbugs") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 		if(PlayerPrefs.GetString("ownrainbow") == "yes")
 		{
-			totalmyTRAIL = totalmyTRAIL + 1;
+			totalmytrails = totalmytrails + 1;
 		}
 
-		TrailCollect.text = "Collected: " + totalmyTRAIL + "/" + totaltrails;
+		TrailCollect.text = "Collected: " + totalmytrails + "/" + totaltrails;
 
 
 		if(PlayerPrefs.GetString("bownblank") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 		if(PlayerPrefs.GetString("bowncastle") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 		if(PlayerPrefs.GetString("bownhills") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 		if(PlayerPrefs.GetString("bowntrees") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 		if(PlayerPrefs.GetString("bowndesert") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 		if(PlayerPrefs.GetString("bownprison") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 		if(PlayerPrefs.GetString("bownstadium") == "yes")
 		{
-			totalmyBGROUND = totalmyBGROUND + 1;
+			totalmybackgrounds = totalmybackgrounds + 1;
 		}
 
-		BackgroundCollect.text = "Collected: " + totalmyBGROUND + "/" + totalbackgrounds;
+		BackgroundCollect.text = "Collected: " + totalmybackgrounds + "/" + totalbackgrounds;
 	}
 
 	void HideConfirmBoxes()
